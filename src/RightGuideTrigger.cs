@@ -1,0 +1,21 @@
+using UnityEngine;
+
+public class RightGuideTrigger : MonoBehaviour
+{
+    private const int StaticObstacleLayer = 12;
+
+    void OnTriggerEnter(Collider other)
+    { 
+        if (SEHGuideManage.Instance.IsGuideGaming())
+        {
+            if (other.transform.gameObject.layer == StaticObstacleLayer)
+            {
+                //开启滑动顺序
+                SEHCharacterManager.Instance.pPlayer.pCharacterLogic.IsReturnUpdate(true);
+                SEHGuideManage.Instance.OpenSlideGuide(GuidePanelType.SlideRightGuide);
+                
+                this.gameObject.SetActive(false);
+            }
+        }
+    }
+}

@@ -1,0 +1,14 @@
+using UnityEngine;
+
+public class TrafficColTrigger : MonoBehaviour
+{
+    private const int StaticObstacleLayer = 12;
+
+    void OnTriggerEnter(Collider other)
+    { 
+        if (other.transform.gameObject.layer == StaticObstacleLayer)
+        {
+            //do nothing......    
+        }
+    }
+}

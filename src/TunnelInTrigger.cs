@@ -1,0 +1,20 @@
+using UnityEngine;
+
+public class TunnelInTrigger : MonoBehaviour
+{
+    private const int StaticObstacleLayer = 12;
+
+    void OnTriggerEnter(Collider other)
+    {
+        if (other.transform.gameObject.layer == StaticObstacleLayer)
+        {
+            SEHCharacterManager.Instance.DestoryAIPlayer();
+            SEHCharacterManager.Instance.pPlayer.pCharacterLogic.SetInTunnel(true);
+
+
+
+            SEHCameraManage.Instance.pSmoothFollow.ChangeDis(5.5f);
+            SEHCameraManage.Instance.pSmoothFollow.ChangeHeight(2.2f);
+        }
+    }
+}
