@@ -58,7 +58,7 @@ public class FrontTrigger : MonoBehaviour
                 SEHCameraManage.Instance.ColWallShake();
 
                 bool _isFly = false;
-                ItemCar _car = other.gameObject.transform.parent.GetComponent<ItemCar>();
+                ItemCar _car = other.gameObject.transform.parent != null ? other.gameObject.transform.parent.GetComponent<ItemCar>() : null;
                 if (_car != null)
                 {
                     if (string.IsNullOrEmpty(_car.param) == false && _car.param != "0")

@@ -1,0 +1,5 @@
+public enum CameraMove
+{
+    ColItem,
+    ColCar
+}

@@ -1,0 +1,10 @@
+public class DataCenter : SingletonNoMono<DataCenter>
+{
+    public SEHPlayerData PlayerData
+    {
+        get
+        {
+            return SEHPlayerData.Instance;
+        }
+    }
+}

@@ -1,0 +1,5 @@
+public enum EDieType
+{
+    Stop,
+    Fly
+}

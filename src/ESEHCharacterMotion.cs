@@ -1,0 +1,6 @@
+public enum ESEHCharacterMotion
+{
+    Run,
+    Hurt,
+    Die
+}

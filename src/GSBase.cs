@@ -1,0 +1,6 @@
+public class GSBase
+{
+    public virtual void OnEnter()
+    {
+    }
+}

@@ -1,0 +1,9 @@
+using UnityEngine.SceneManagement;
+
+public class GSMain : GSBase
+{
+    public override void OnEnter()
+    {
+        SceneManager.LoadScene("Main");
+    }
+}

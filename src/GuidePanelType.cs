@@ -1,0 +1,6 @@
+public enum GuidePanelType
+{
+    SlideLeftGuide,
+    SlideRightGuide,
+    SlideUpGuide
+}

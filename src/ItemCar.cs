@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class ItemCar : MonoBehaviour
+{
+    public string param;
+}

@@ -1,0 +1,7 @@
+public class SEHAIPlayer : SEHCharacterLogic
+{
+    public void BlowFly()
+    {
+        Die(null, EDieType.Fly);
+    }
+}

@@ -1,0 +1,4 @@
+public class SEHGameData : SingletonNoMono<SEHGameData>
+{
+    public int pSurpassNPCCount;
+}

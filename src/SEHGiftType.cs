@@ -1,0 +1,6 @@
+public enum SEHGiftType
+{
+    Free,
+    B,
+    E
+}

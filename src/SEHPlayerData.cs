@@ -1,0 +1,5 @@
+public class SEHPlayerData : SingletonNoMono<SEHPlayerData>
+{
+    public int pGameGift;
+    public int WeChatGift;
+}

@@ -1,0 +1,8 @@
+public enum ShopGift
+{
+    RunningGift,
+    MoreMoneyGift,
+    PackageGift,
+    DiamondsBigGift,
+    FragmentGift
+}
