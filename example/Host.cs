@@ -52,7 +52,7 @@ public static class Host
         SceneManager.pScenes["Main"] = BuildMain;
     }
 
-    public static GameObject Make(string _name, GameObject _parent = null, int _layer = 0, float _x = 0, float _z = 0)
+    static GameObject Make(string _name, GameObject _parent = null, int _layer = 0, float _x = 0, float _z = 0)
     {
         GameObject _obj = new GameObject(_name) { layer = _layer };
         _obj.transform.parent = _parent?.transform;
