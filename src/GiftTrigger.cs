@@ -3,7 +3,7 @@ using UnityEngine;
 
 public class GiftTrigger : MonoBehaviour
 {
-    private const int StaticObstacleLayer = 12;
+    private const int PlayerLayer = 12;
 
     void Awake()
     {
@@ -34,7 +34,7 @@ public class GiftTrigger : MonoBehaviour
 
     void OnTriggerEnter(Collider other)
     { 
-        if (other.transform.gameObject.layer == StaticObstacleLayer)
+        if (other.transform.gameObject.layer == PlayerLayer)
         {
             if (SEHGuideManage.Instance.IsGuideGaming())
             {

@@ -2,11 +2,11 @@ using UnityEngine;
 
 public class TrafficColTrigger : MonoBehaviour
 {
-    private const int StaticObstacleLayer = 12;
+    private const int PlayerLayer = 12;
 
     void OnTriggerEnter(Collider other)
     { 
-        if (other.transform.gameObject.layer == StaticObstacleLayer)
+        if (other.transform.gameObject.layer == PlayerLayer)
         {
             //do nothing......    
         }

@@ -2,11 +2,11 @@ using UnityEngine;
 
 public class TunnelOutTrigger : MonoBehaviour
 {
-    private const int StaticObstacleLayer = 12;
+    private const int PlayerLayer = 12;
 
     void OnTriggerEnter(Collider other)
     {
-        if (other.transform.gameObject.layer == StaticObstacleLayer)
+        if (other.transform.gameObject.layer == PlayerLayer)
         {
             SEHCharacterManager.Instance.pPlayer.pCharacterLogic.SetInTunnel(false);
             

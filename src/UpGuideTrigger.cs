@@ -2,13 +2,13 @@ using UnityEngine;
 
 public class UpGuideTrigger : MonoBehaviour
 {
-    private const int StaticObstacleLayer = 12;
+    private const int PlayerLayer = 12;
 
     void OnTriggerEnter(Collider other)
     { 
         if (SEHGuideManage.Instance.IsGuideGaming())
         {
-            if (other.transform.gameObject.layer == StaticObstacleLayer)
+            if (other.transform.gameObject.layer == PlayerLayer)
             {
                 //开启滑动顺序
 
