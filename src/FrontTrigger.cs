@@ -48,11 +48,7 @@ public class FrontTrigger : MonoBehaviour
                 SEHRoadBase _road = null;
                 if (other.gameObject.transform.parent != null)
                 {
-                    SEHRoadBase _roadBase = other.gameObject.transform.parent.GetComponent<SEHRoadBase>();
-                    if (_roadBase != null)
-                    {
-                        _road = _roadBase;
-                    }
+                    _road = other.gameObject.transform.parent.GetComponent<SEHRoadBase>();
                 }
 
                 SEHCameraManage.Instance.ColWallShake();
