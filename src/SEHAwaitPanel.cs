@@ -68,9 +68,9 @@ public class SEHAwaitPanel : UIBoxBase
     IEnumerator OfficialPanel()
     {
         yield return new WaitForSeconds(0.7f);
-        int temp = SingletonNoMono<SystemCaller>.Instance.OfficialAccount_Control() & (0x01 << 2);
+        int _officialAccount = SingletonNoMono<SystemCaller>.Instance.OfficialAccount_Control() & (0x01 << 2);
 
-        if (temp == 4 && DataCenter.Instance.PlayerData.WeChatGift == 0)
+        if (_officialAccount == 4 && DataCenter.Instance.PlayerData.WeChatGift == 0)
         {
             XCOfficialPanel panel = UIManager.Instance.CreateAndGetUIPage<XCOfficialPanel>();
             if (panel != null)
